@@ -36,10 +36,10 @@ namespace Cyvatra.Libraries.CSharp.Abstractions.Reports.Models
         /// The parameterless constructor runs first, so Type stays Server and CreatedAt is the UTC
         /// time of construction.
         /// </summary>
-        public BugReport(string Tag, Exception exception, string description = "")
+        public BugReport(string tag, Exception exception, string description = "")
             : this()
         {
-            this.Tag = Tag;
+            this.Tag = tag;
             this.Description = description ?? string.Empty;
             // A null exception blanks these fields to empty strings rather than keeping the
             // defaults; a null Tag is stored as null.
